@@ -30,12 +30,10 @@ public class GameControlScript : MonoBehaviour
 		// Make the time count down in seconds
 		timeLeft -= Time.deltaTime;
         
-       // Adds the absolute z position every frame, so the sum grows with frame count as well as
-       // distance.
-       Metre += model.transform.position.z;
-       // The player runs toward negative z, so the sum is negated; e.g. a z of -50 for 100 frames
-       // gives 50.
-       mesafe = -(Metre / 100);
+       // The runner starts at z 0, so its z position is the distance run.
+       Metre = model.transform.position.z;
+       // The player runs toward negative z, so it is negated; e.g. a z of -50 gives 50.
+       mesafe = -Metre;
         
         // Go to the game over screen if time is 0
 		if (timeLeft <= 0.0f)

@@ -46,12 +46,12 @@ public class JobTests
     public void CountdownEndsTheRunAndSavesItsResults()
     {
         Play("click Press to Play", "wait 99");
-        Assert.Equal(["Time Left: 23", "Distance: 3"], Engine.screen);
+        Assert.Equal(["Time Left: 23", "Distance: 6"], Engine.screen);
         Game.Play("wait 1720");
         Assert.Equal(2, Engine.level);
         Assert.Equal(2, PlayerPrefs.GetInt("score"));
         Assert.Equal(1, PlayerPrefs.GetInt("lost"));
-        Assert.Equal(1081, PlayerPrefs.GetFloat("Yol"), 0);
+        Assert.Equal(120, PlayerPrefs.GetFloat("Yol"), 0);
     }
 
     [Fact]
