@@ -6,7 +6,6 @@ public class GameControlScript : MonoBehaviour
 	public GameObject powerup;
 	private int powerupsCollected;
     private int Damage;
-    private float Metre;
     private GameObject model;
     private float mesafe;
 	
@@ -30,10 +29,9 @@ public class GameControlScript : MonoBehaviour
 		// Make the time count down in seconds
 		timeLeft -= Time.deltaTime;
         
-       // The runner starts at z 0, so its z position is the distance run.
-       Metre = model.transform.position.z;
-       // The player runs toward negative z, so it is negated; e.g. a z of -50 gives 50.
-       mesafe = -Metre;
+       // The runner starts at z 0 and runs toward negative z, so its negated z is the distance run;
+       // e.g. a z of -50 gives 50.
+       mesafe = -model.transform.position.z;
         
         // Go to the game over screen if time is 0
 		if (timeLeft <= 0.0f)
